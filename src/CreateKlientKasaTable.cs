@@ -1,0 +1,62 @@
+namespace AKT3.Tool
+{
+	using AKT3.DataBase;
+
+	/// <summary>
+	/// Replacement table for klient_kasa
+	/// Default: rodzaj, rodzaj_dokumentu_tozsamosci
+	/// Not null: id_klienta, walidacja
+	/// </summary>
+	public sealed class CreateKlientKasaTable : DataBaseQueries
+	{
+		/// <summary>
+		/// Builds the CREATE statement for klient_kasa; its column list matches Klient and
+		/// Klient_archiwum, so a column added to one usually needs adding to the others.
+		/// </summary>
+		public CreateKlientKasaTable() : base()
+		{
+			// New rows get rodzaj 0 and identity document type 'DO'; walidacja defaults to '!' and
+			// may not be NULL.
+			this.queries = new Queries(
+				"CREATE TABLE klient_kasa (" +
+				"id_klienta BIGINT NOT NULL, " +
+				"typ VARCHAR(100), " +
+				"imie VARCHAR(100), " +
+				"nazwisko VARCHAR(100), " +
+				"nazwa VARCHAR(200), " +
+				"ulica VARCHAR(50), " +
+				"numer_domu VARCHAR(10), " +
+				"numer_lokalu VARCHAR(10), " +
+				"kod_pocztowy VARCHAR(10), " +
+				"miejscowosc VARCHAR(50), " +
+				"kraj VARCHAR(50), " +
+				"obywatelstwo VARCHAR(2), " +
+				"mail VARCHAR(100)," +
+				"rodzaj int(4) DEFAULT '0', " +
+				"tel VARCHAR(100), " +
+				"fax VARCHAR(100), " +
+				"nip VARCHAR(15), " +
+				"pesel VARCHAR(11), " +
+				"regon VARCHAR(15), " +
+				"rodzaj_dokumentu_tozsamosci VARCHAR(2) DEFAULT 'DO', " +
+				"numer_dokumentu_tozsamosci VARCHAR(25), " +
+				"numer_konta VARCHAR(56), " +
+				"numer_rejestru_sadowego VARCHAR(10), " +
+				"numer_swift VARCHAR(15), " +
+				"opis TEXT, " +
+				"dodatkowe_informacje TEXT, " +
+				"komentarz TEXT, " +
+				"walidacja CHAR(1) NOT NULL DEFAULT '!', " +
+				"UNIQUE(id_klienta))");
+		}
+
+		/// <summary>
+		/// Tworzy zapytanie
+		/// </summary>
+		public static Queries Create()
+		{
+			// Each call builds a new instance, so callers always get their own query list.
+			return new CreateKlientKasaTable().Queries;
+		}
+	}
+}
